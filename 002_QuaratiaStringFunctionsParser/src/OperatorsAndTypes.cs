@@ -3,6 +3,18 @@ using System;
 namespace Quaratia.StringFunctionsParser
 {
     /// <summary>
+    /// The type of an STO. Unknown is the default (0), which DesiredType starts as.
+    /// </summary>
+    public enum Type
+    {
+        Unknown,
+        Int,
+        Float,
+        Boolean,
+        Error
+    }
+
+    /// <summary>
     /// Root of all operators; ToString gives the symbol used when the expression is written back
     /// out as text.
     /// </summary>

@@ -24,6 +24,10 @@ namespace Quaratia.StringFunctionsParser {
                 _InstancesToRefactor.Add(var);
         }
 
+        public void ClearInstancesToRefactor() {
+            _InstancesToRefactor.Clear();
+        }
+
         public string Refractor(string expression) {
             // Sorting by descending Location rewrites from the end backwards, so a replacement
             // whose length differs from the old name never shifts the start of any occurrence

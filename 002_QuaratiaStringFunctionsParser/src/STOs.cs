@@ -120,11 +120,11 @@ namespace Quaratia.StringFunctionsParser
         public STO InnerSTO { get; private set; }
 
         /// <summary>
-        /// The value text is copied from the inner expression's ToString when the node is built, so
-        /// later changes to the inner node's DesiredType are not reflected.
+        /// The value text is the inner expression's ToString in parentheses, copied when the node is
+        /// built, so later changes to the inner node's DesiredType are not reflected.
         /// </summary>
         public ParenSTO(STO expr)
-            : this("paren", expr.Type, expr.ToString())
+            : this("paren", expr.Type, "(" + expr.ToString() + ")")
         {
             InnerSTO = expr;
         }
