@@ -4,7 +4,6 @@ using Microsoft.FSharp.Text;
 using Microsoft.FSharp.Text.Lexing;
 using Microsoft.FSharp.Collections;
 using System.Text;
-using Microsoft.FSharp.Math;
 using System.Numerics;
 using System.Globalization;
 

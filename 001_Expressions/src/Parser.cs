@@ -501,7 +501,6 @@ public static class Parser
         /// numbers returned by tagOfToken. Tag 0 doubles as the fallback in tagOfToken and
         /// token_to_string.
         /// </summary>
-        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         internal class _tags
         {
             public const int EOF = 0;

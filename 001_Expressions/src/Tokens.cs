@@ -2244,6 +2244,27 @@ public static partial class Tokens
     }
     
     /// <summary>
+    /// Structural like CompareTo(object): the comparer is not consulted, since CompareExprs compares
+    /// child nodes with the generic comparer.
+    /// </summary>
+    public int CompareTo(object obj, IComparer comp) {
+      return this.CompareTo((Tokens.expr) obj);
+    }
+    
+    /// <summary>
+    /// Two nodes are equal when CompareTo finds no difference between them, so equal nodes also
+    /// hash alike. A null node is never equal.
+    /// </summary>
+    public bool Equals(expr obj) {
+      return this.CompareTo(obj) == 0;
+    }
+    
+    public bool Equals(object obj, IEqualityComparer comp) {
+      Tokens.expr tmp = obj as Tokens.expr;
+      return tmp != null && this.Equals(tmp);
+    }
+    
+    /// <summary>
     /// Structural hash that matches CompareTo and Equals. Each case first seeds the hash with its
     /// own tag, so Negative(x) and Not(x) hash differently. Fields are then folded in from the last
     /// field to the first.

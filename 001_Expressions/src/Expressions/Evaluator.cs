@@ -40,17 +40,17 @@ public static partial class Evaluator
             var myNumber = (Tokens.expr.Int)expr;
             // Integers are stored as double, so INT and FLOAT literals hold the same numeric type
             // and only the Type tag tells them apart.
-            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.INT, (double)myNumber.Item);
+            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.Int, (double)myNumber.Item);
         }
         else if (expr.IsFloat) //float
         {
             var myNumber = (Tokens.expr.Float)expr;
-            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.FLOAT, myNumber.Item);
+            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.Float, myNumber.Item);
         }
         else if (expr.IsBoolean) //bool
         {
             var myBool = (Tokens.expr.Boolean)expr;
-            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.BOOL, myBool.Item);
+            return new LiteralSTO(Quaratia.StringFunctionsParser.Type.Boolean, myBool.Item);
         }
         else if (expr.IsString) //str
         {
@@ -351,7 +351,7 @@ public static partial class Evaluator
         }
     }
     
-    public static string refactor(string str, IScope scope, Refactorer refactorer)
+    public static string refactor(string str, IScope scope, Refractorer refactorer)
     {
         // The refactorer is set before any match is handled and reset to null only after the scope
         // is closed. An exception in Replace leaves both the refactorer and the scope in place.
