@@ -14,67 +14,67 @@ public static partial class Evaluater {
   public static STO evalExpr(Tokens.expr expr) {
     if (expr.IsVal) {
       var x = (Tokens.expr.Val) expr;
-      string id = x.item1;
-      Position pos = x.item2;
+      string id = x.Item1;
+      Position pos = x.Item2;
       return MyParser.ID(id, pos.pos_cnum);
     } else if (expr.IsInt) {
       var x = (Tokens.expr.Int) expr;
-      int val = x.item;
+      int val = x.Item;
       // Integers are stored as doubles but keep the Int type.
       return new LiteralSTO(Type.Int, (double) val);
     } else if (expr.IsFloat) {
       var x = (Tokens.expr.Float) expr;
-      double val = x.item;
+      double val = x.Item;
       return new LiteralSTO(Type.Float, val);
     } else if (expr.IsParen) {
       var x = (Tokens.expr.Paren) expr;
-      Tokens.expr value = x.item;
+      Tokens.expr value = x.Item;
       return MyParser.Paren(evalExpr(value));
     } else if (expr.IsPositive) {
       var x = (Tokens.expr.Positive) expr;
-      Tokens.expr op1 = x.item;
+      Tokens.expr op1 = x.Item;
       return MyParser.UnaryOperation(evalExpr(op1), new PositiveOperator());
     } else if (expr.IsNegative) {
       var x = (Tokens.expr.Negative) expr;
-      Tokens.expr op1 = x.item;
+      Tokens.expr op1 = x.Item;
       return MyParser.UnaryOperation(evalExpr(op1), new NegativeOperator());
     } else if (expr.IsPlus) {
       var x = (Tokens.expr.Plus) expr;
-      Tokens.expr op1 = x.item1;
-      Tokens.expr op2 = x.item2;
+      Tokens.expr op1 = x.Item1;
+      Tokens.expr op2 = x.Item2;
       return MyParser.BinaryOperation(evalExpr(op1), evalExpr(op2), new AdditionOperator());
     } else if (expr.IsMinus) {
       var x = (Tokens.expr.Minus) expr;
-      Tokens.expr op1 = x.item1;
-      Tokens.expr op2 = x.item2;
+      Tokens.expr op1 = x.Item1;
+      Tokens.expr op2 = x.Item2;
       return MyParser.BinaryOperation(evalExpr(op1), evalExpr(op2), new SubtractionOperator());
     } else if (expr.IsTimes) {
       var x = (Tokens.expr.Times) expr;
-      Tokens.expr op1 = x.item1;
-      Tokens.expr op2 = x.item2;
+      Tokens.expr op1 = x.Item1;
+      Tokens.expr op2 = x.Item2;
       return MyParser.BinaryOperation(evalExpr(op1), evalExpr(op2), new MultiplicationOperator());
     } else if (expr.IsDivide) {
       var x = (Tokens.expr.Divide) expr;
-      Tokens.expr op1 = x.item1;
-      Tokens.expr op2 = x.item2;
+      Tokens.expr op1 = x.Item1;
+      Tokens.expr op2 = x.Item2;
       return MyParser.BinaryOperation(evalExpr(op1), evalExpr(op2), new DivisionOperator());
     } else if (expr.IsModulo) {
       var x = (Tokens.expr.Modulo) expr;
-      Tokens.expr op1 = x.item1;
-      Tokens.expr op2 = x.item2;
+      Tokens.expr op1 = x.Item1;
+      Tokens.expr op2 = x.Item2;
       return MyParser.BinaryOperation(evalExpr(op1), evalExpr(op2), new ModulusOperator());
     } else if (expr.IsFuncCall) {
       var x = (Tokens.expr.FuncCall) expr;
-      Tokens.expr context = x.item1;
-      string funcName = x.item2;
-      FSharpList<Tokens.expr> exprList = x.item3;
+      Tokens.expr context = x.Item1;
+      string funcName = x.Item2;
+      FSharpList<Tokens.expr> exprList = x.Item3;
       return MyParser.FuncCall(evalExpr(context), MyParser.GetFunc(funcName), fuck(exprList));
     } else {
       // Every other case is taken as PropCall; a different case fails this cast, and eval turns
       // that into an ErrorSTO.
       var x = (Tokens.expr.PropCall) expr;
-      Tokens.expr context = x.item1;
-      string propName = x.item2;
+      Tokens.expr context = x.Item1;
+      string propName = x.Item2;
       return MyParser.PropCall(evalExpr(context), MyParser.GetProp(propName));
     }
   }
