@@ -953,7 +953,7 @@ public static class Parser
         /// case. It treats two NaN FLOAT payloads as equal, which keeps Equals reflexive for NaN
         /// tokens.
         /// </summary>
-        public bool Equals(token obj) { return (this == null) ? (((object) obj) == null) : (((object) obj) == null) ? false : (this._tag == obj._tag ? Parser.TokenEqualsNanAware(this, obj, null) : false); }
+        public bool Equals(token obj) { return (this == null) ? (obj == null) : (obj == null) ? false : (this._tag == obj._tag ? Parser.TokenEqualsNanAware(this, obj, null) : false); }
 
         /// <summary>
         /// Anything that is not a token, including null, is unequal. Otherwise this defers to
@@ -1707,7 +1707,7 @@ public static class Parser
 
         public int CompareTo(object obj, IComparer comp) { tokenId objCast = (tokenId)obj; return (this == null) ? ((objCast == null) ? 0 : -1) : ((objCast == null) ? 1 : this._tag - objCast._tag); }
 
-        public bool Equals(tokenId obj) { return (this == null) ? (((object) obj) == null) : (((object) obj) == null) ? false : this._tag.Equals(obj._tag); }
+        public bool Equals(tokenId obj) { return (this == null) ? (obj == null) : (obj == null) ? false : this._tag.Equals(obj._tag); }
 
         public bool Equals(object obj, IEqualityComparer comp) { tokenId that = obj as tokenId; return (this == null) ? (obj == null) : (that == null) ? false : this._tag == that._tag; }
 
@@ -1959,7 +1959,7 @@ public static class Parser
 
         public int CompareTo(object obj, IComparer comp) { nonTerminalId objCast = (nonTerminalId)obj; return (this == null) ? ((objCast == null) ? 0 : -1) : ((objCast == null) ? 1 : this._tag - objCast._tag); }
 
-        public bool Equals(nonTerminalId obj) { return (this == null) ? (((object) obj) == null) : (((object) obj) == null) ? false : this.Tag.Equals(obj._tag); }
+        public bool Equals(nonTerminalId obj) { return (this == null) ? (obj == null) : (obj == null) ? false : this.Tag.Equals(obj._tag); }
 
         public bool Equals(object obj, IEqualityComparer comp) { nonTerminalId that = obj as nonTerminalId; return (this == null) ? (obj == null) : (that == null) ? false : this._tag == that._tag; }
 
@@ -2590,10 +2590,9 @@ public static class Parser
         }
 
         /// <summary>
-        /// The context message is read but not passed on. In the F# function type, null stands for
-        /// the unit value.
+        /// The context is not passed on. In the F# function type, null stands for the unit value.
         /// </summary>
-        public override Unit Invoke(ParseErrorContext<token> ctxt) { string msg = ctxt.Message; return null; }
+        public override Unit Invoke(ParseErrorContext<token> ctxt) { return null; }
     }
 
     /// <summary>
@@ -2757,14 +2756,14 @@ public static class Parser
     } }
 
     /// <summary>
-    /// This must equal the end-of-input argument passed to Tables, and the table tag 28 in
-    /// tokenTagToTokenId.
+    /// This is the end-of-input argument passed to Tables, and must equal the table tag 28
+    /// in tokenTagToTokenId.
     /// </summary>
     public static int _fsyacc_endOfInputTag { [DebuggerNonUserCodeAttribute] get { return 28; } }
 
     /// <summary>
-    /// This must equal the error-terminal argument passed to Tables, and the table tag 26 in
-    /// tokenTagToTokenId.
+    /// This is the error-terminal argument passed to Tables, and must equal the table tag 26
+    /// in tokenTagToTokenId.
     /// </summary>
     public static int _fsyacc_tagOfErrorTerminal { [DebuggerNonUserCodeAttribute] get { return 26; } }
 
@@ -2819,16 +2818,16 @@ public static class Parser
     /// production numbering used by _fsyacc_reductions.
     /// </summary>
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_gotos { get { return Expressions.ParserTables.gs; } }
+    public static ushort[] _fsyacc_gotos { get { return Expressions.ParserTables.Gotos; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_sparseGotoTableRowOffsets { get { return Expressions.ParserTables.gt; } }
+    public static ushort[] _fsyacc_sparseGotoTableRowOffsets { get { return Expressions.ParserTables.SparseGotoTableRowOffsets; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_stateToProdIdxsTableElements { get { return Expressions.ParserTables.gu; } }
+    public static ushort[] _fsyacc_stateToProdIdxsTableElements { get { return Expressions.ParserTables.StateToProdIdxsTableElements; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_stateToProdIdxsTableRowOffsets { get { return Expressions.ParserTables.gv; } }
+    public static ushort[] _fsyacc_stateToProdIdxsTableRowOffsets { get { return Expressions.ParserTables.StateToProdIdxsTableRowOffsets; } }
 
     /// <summary>
     /// This is the row count of the action table. It is not passed to Tables.
@@ -2836,19 +2835,19 @@ public static class Parser
     public static int _fsyacc_action_rows { [DebuggerNonUserCodeAttribute] get { return 60; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_actionTableElements { get { return Expressions.ParserTables.gw; } }
+    public static ushort[] _fsyacc_actionTableElements { get { return Expressions.ParserTables.ActionTableElements; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_actionTableRowOffsets { get { return Expressions.ParserTables.gx; } }
+    public static ushort[] _fsyacc_actionTableRowOffsets { get { return Expressions.ParserTables.ActionTableRowOffsets; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_reductionSymbolCounts { get { return Expressions.ParserTables.gy; } }
+    public static ushort[] _fsyacc_reductionSymbolCounts { get { return Expressions.ParserTables.ReductionSymbolCounts; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_productionToNonTerminalTable { get { return Expressions.ParserTables.gz; } }
+    public static ushort[] _fsyacc_productionToNonTerminalTable { get { return Expressions.ParserTables.ProductionToNonTerminalTable; } }
 
     [CompilationMappingAttribute(SourceConstructFlags.Value)]
-    public static ushort[] _fsyacc_immediateActions { get { return Expressions.ParserTables.ha; } }
+    public static ushort[] _fsyacc_immediateActions { get { return Expressions.ParserTables.ImmediateActions; } }
 
     /// <summary>
     /// Position i of this array is the action run when production i is reduced. The order must stay
@@ -2863,12 +2862,10 @@ public static class Parser
     public static Tables<token> tables()
     {
         FSharpFunc<ParseErrorContext<token>, Unit> reportError = new ParseErrorReporter();
-        // The order of these arguments is fixed by the Tables constructor. The bare numbers are
-        // the end-of-input tag (28), the terminal count (29) and the error-terminal tag (26). The
-        // first and last repeat _fsyacc_endOfInputTag and _fsyacc_tagOfErrorTerminal, so a change
-        // to one must be made to the other as well. A new Tables value and a new reductions array
-        // are created on each call.
-        return new Tables<token>(_fsyacc_reductions(), 28, new TokenTagFunction(), new TokenDataFunction(), _fsyacc_actionTableElements, _fsyacc_actionTableRowOffsets, _fsyacc_reductionSymbolCounts, _fsyacc_immediateActions, _fsyacc_gotos, _fsyacc_sparseGotoTableRowOffsets, _fsyacc_stateToProdIdxsTableElements, _fsyacc_stateToProdIdxsTableRowOffsets, _fsyacc_productionToNonTerminalTable, reportError, 29, 26);
+        // The order of these arguments is fixed by the Tables constructor. The bare number is the
+        // terminal count (29). A new Tables value and a new reductions array are created on each
+        // call.
+        return new Tables<token>(_fsyacc_reductions(), _fsyacc_endOfInputTag, new TokenTagFunction(), new TokenDataFunction(), _fsyacc_actionTableElements, _fsyacc_actionTableRowOffsets, _fsyacc_reductionSymbolCounts, _fsyacc_immediateActions, _fsyacc_gotos, _fsyacc_sparseGotoTableRowOffsets, _fsyacc_stateToProdIdxsTableElements, _fsyacc_stateToProdIdxsTableRowOffsets, _fsyacc_productionToNonTerminalTable, reportError, 29, _fsyacc_tagOfErrorTerminal);
     }
 
     [CompilationArgumentCountsAttribute(new int[] { 1, 1, 1 })]
@@ -2890,12 +2887,10 @@ public static class Parser
 
     /// <summary>
     /// Assigning a static field of Expressions.ParserTables forces that type's static initialiser
-    /// to run. It therefore runs before any _fsyacc_ table getter below reads its arrays. The
-    /// read-back into a local has no further effect.
+    /// to run. It therefore runs before any _fsyacc_ table getter below reads its arrays.
     /// </summary>
     static Parser()
     {
-        Expressions.ParserTables.hb = 0;
-        int initialized = Expressions.ParserTables.hb;
+        Expressions.ParserTables.InitCheck = 0;
     }
 }

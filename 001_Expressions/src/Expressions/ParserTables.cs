@@ -2,15 +2,13 @@ namespace Expressions
 {
     /// <summary>
     /// The LALR(1) tables for the 38 productions of Parser._fsyacc_reductions (60 states), in the
-    /// layout that stubs/Parsing.cs describes: gs gotos, gt their row offsets, gu the productions
-    /// of each state, gv their row offsets, gw actions, gx their row offsets, gy production
-    /// lengths, gz production non-terminals, ha immediate actions.
+    /// layout that stubs/Parsing.cs describes.
     /// </summary>
     static class ParserTables
     {
-        internal static int hb;
+        internal static int InitCheck;
 
-        internal static readonly ushort[] gs = new ushort[]
+        internal static readonly ushort[] Gotos = new ushort[]
         {
             0, 1, 0, 12, 4, 0, 13, 1, 21, 54, 55, 57, 55, 6, 0, 14, 1, 14, 25, 40, 26, 41, 54, 14,
             57, 14, 8, 0, 15, 1, 15, 25, 15, 26, 15, 27, 42, 28, 43, 54, 15, 57, 15, 12, 0, 16, 1,
@@ -24,12 +22,12 @@ namespace Expressions
             32, 20, 33, 20, 34, 20, 35, 20, 36, 20, 37, 20, 54, 20, 57, 20, 2, 54, 56, 57, 59
         };
 
-        internal static readonly ushort[] gt = new ushort[]
+        internal static readonly ushort[] SparseGotoTableRowOffsets = new ushort[]
         {
             0, 1, 4, 13, 26, 43, 68, 97, 138, 179, 220
         };
 
-        internal static readonly ushort[] gu = new ushort[]
+        internal static readonly ushort[] StateToProdIdxsTableElements = new ushort[]
         {
             1, 0, 1, 34, 1, 21, 1, 22, 1, 23, 1, 32, 1, 31, 1, 30, 1, 29, 1, 27, 1, 28, 1, 33, 1,
             0, 3, 1, 3, 4, 3, 2, 6, 7, 5, 5, 9, 10, 11, 12, 3, 8, 14, 15, 4, 13, 17, 18, 19, 1, 16,
@@ -40,14 +38,14 @@ namespace Expressions
             2, 24, 25, 1, 24, 4, 3, 4, 36, 37, 1, 24, 1, 37, 1, 24, 1, 37
         };
 
-        internal static readonly ushort[] gv = new ushort[]
+        internal static readonly ushort[] StateToProdIdxsTableRowOffsets = new ushort[]
         {
             0, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20, 22, 24, 26, 30, 34, 40, 44, 49, 51, 55, 57, 61,
             63, 65, 67, 69, 71, 73, 75, 77, 79, 81, 83, 85, 87, 89, 91, 93, 96, 98, 102, 106, 112,
             118, 122, 126, 130, 134, 139, 144, 146, 148, 150, 153, 155, 160, 162, 164, 166
         };
 
-        internal static readonly ushort[] gw = new ushort[]
+        internal static readonly ushort[] ActionTableElements = new ushort[]
         {
             11, 32768, 1, 1, 5, 2, 14, 3, 15, 4, 19, 5, 20, 6, 21, 7, 22, 8, 23, 9, 24, 10, 25, 11,
             11, 32768, 1, 1, 5, 2, 14, 3, 15, 4, 19, 5, 20, 6, 21, 7, 22, 8, 23, 9, 24, 10, 25, 11,
@@ -81,7 +79,7 @@ namespace Expressions
             16421
         };
 
-        internal static readonly ushort[] gx = new ushort[]
+        internal static readonly ushort[] ActionTableRowOffsets = new ushort[]
         {
             0, 24, 48, 72, 96, 120, 122, 124, 126, 128, 130, 132, 134, 136, 142, 148, 158, 164,
             172, 174, 178, 180, 188, 190, 192, 194, 218, 242, 266, 290, 314, 338, 362, 386, 410,
@@ -89,19 +87,19 @@ namespace Expressions
             588, 590, 594, 618, 626, 630, 654, 656
         };
 
-        internal static readonly ushort[] gy = new ushort[]
+        internal static readonly ushort[] ReductionSymbolCounts = new ushort[]
         {
             1, 1, 1, 3, 3, 1, 3, 3, 1, 3, 3, 3, 3, 1, 3, 3, 1, 3, 3, 3, 1, 2, 2, 2, 6, 3, 1, 1, 1,
             1, 1, 1, 1, 1, 3, 0, 1, 3
         };
 
-        internal static readonly ushort[] gz = new ushort[]
+        internal static readonly ushort[] ProductionToNonTerminalTable = new ushort[]
         {
             0, 1, 2, 2, 2, 3, 3, 3, 4, 4, 4, 4, 4, 5, 5, 5, 6, 6, 6, 6, 7, 7, 7, 7, 8, 8, 8, 9, 9,
             9, 9, 9, 9, 9, 9, 10, 10, 10
         };
 
-        internal static readonly ushort[] ha = new ushort[]
+        internal static readonly ushort[] ImmediateActions = new ushort[]
         {
             65535, 65535, 65535, 65535, 65535, 32, 31, 30, 29, 27, 28, 33, 0, 65535, 65535, 65535,
             65535, 65535, 16, 65535, 26, 65535, 21, 22, 23, 65535, 65535, 65535, 65535, 65535,
