@@ -53,18 +53,12 @@ public static class Lexer
         // input never reaches the parser.
         case 0:
         {
-            int
-              _fslex_state_8 = 0;
-            lexbuf = lexbuf;
-            _fslex_state = _fslex_state_8;
+            _fslex_state = 0;
             continue;
         }
         case 1:
         {
-            int
-              _fslex_state_9 = 0;
-            lexbuf = lexbuf;
-            _fslex_state = _fslex_state_9;
+            _fslex_state = 0;
             continue;
         }
         case 2:
@@ -72,165 +66,113 @@ public static class Lexer
             // The invariant culture keeps digit parsing the same on every machine. A literal
             // outside the Int32 range, such as "2147483648", throws OverflowException instead of
             // producing a token.
-            global::Parser.token
-              _ = global::Parser.token.NewINT(int.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length), System.Globalization.CultureInfo.InvariantCulture));
-            return _;
+            return global::Parser.token.NewINT(int.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length), System.Globalization.CultureInfo.InvariantCulture));
         }
         case 3:
         {
             // The invariant culture means "1.5" is read with a dot as the decimal separator
             // whatever the current culture is.
-            global::Parser.token
-              _2 = global::Parser.token.NewFLOAT(double.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length), System.Globalization.CultureInfo.InvariantCulture));
-            return _2;
+            return global::Parser.token.NewFLOAT(double.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length), System.Globalization.CultureInfo.InvariantCulture));
         }
         case 4:
         {
             // bool.Parse ignores case and throws FormatException for any text other than true or
             // false.
-            global::Parser.token
-              _3 = global::Parser.token.NewBOOLEAN(bool.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length)));
-            return _3;
+            return global::Parser.token.NewBOOLEAN(bool.Parse(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length)));
         }
         case 5:
         {
             // The whole lexeme is kept as it is, with no delimiters removed. Encoding.ASCII
             // decodes any byte above 127 as '?'.
-            global::Parser.token
-              _4 = global::Parser.token.NewSTRING(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
-            return _4;
+            return global::Parser.token.NewSTRING(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
         }
         case 6:
         {
-            global::Parser.token
-              _5 = global::Parser.token.NewTARGET_ITEM(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
-            return _5;
+            return global::Parser.token.NewTARGET_ITEM(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
         }
         case 7:
         {
-            global::Parser.token
-              _6 = global::Parser.token.NewITEM(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
-            return _6;
+            return global::Parser.token.NewITEM(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
         }
         case 8:
         {
-            global::Parser.token
-              _7 = global::Parser.token.NewID(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
-            return _7;
+            return global::Parser.token.NewID(System.Text.Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length));
         }
         case 9:
         {
-            global::Parser.token
-              _8 = global::Parser.token.PLUS;
-            return _8;
+            return global::Parser.token.PLUS;
         }
         case 10:
         {
-            global::Parser.token
-              _9 = global::Parser.token.MINUS;
-            return _9;
+            return global::Parser.token.MINUS;
         }
         case 11:
         {
-            global::Parser.token
-              _10 = global::Parser.token.TIMES;
-            return _10;
+            return global::Parser.token.TIMES;
         }
         case 12:
         {
-            global::Parser.token
-              _11 = global::Parser.token.DIVIDE;
-            return _11;
+            return global::Parser.token.DIVIDE;
         }
         case 13:
         {
-            global::Parser.token
-              _12 = global::Parser.token.MODULO;
-            return _12;
+            return global::Parser.token.MODULO;
         }
         case 14:
         {
-            global::Parser.token
-              _13 = global::Parser.token.EQ;
-            return _13;
+            return global::Parser.token.EQ;
         }
         case 15:
         {
-            global::Parser.token
-              _14 = global::Parser.token.NEQ;
-            return _14;
+            return global::Parser.token.NEQ;
         }
         case 16:
         {
-            global::Parser.token
-              _15 = global::Parser.token.LTE;
-            return _15;
+            return global::Parser.token.LTE;
         }
         case 17:
         {
-            global::Parser.token
-              _16 = global::Parser.token.LT;
-            return _16;
+            return global::Parser.token.LT;
         }
         case 18:
         {
-            global::Parser.token
-              _17 = global::Parser.token.GTE;
-            return _17;
+            return global::Parser.token.GTE;
         }
         case 19:
         {
-            global::Parser.token
-              _18 = global::Parser.token.GT;
-            return _18;
+            return global::Parser.token.GT;
         }
         case 20:
         {
-            global::Parser.token
-              _19 = global::Parser.token.AND;
-            return _19;
+            return global::Parser.token.AND;
         }
         case 21:
         {
-            global::Parser.token
-              _20 = global::Parser.token.OR;
-            return _20;
+            return global::Parser.token.OR;
         }
         case 22:
         {
-            global::Parser.token
-              _21 = global::Parser.token.NOT;
-            return _21;
+            return global::Parser.token.NOT;
         }
         case 23:
         {
-            global::Parser.token
-              _22 = global::Parser.token.LPAREN;
-            return _22;
+            return global::Parser.token.LPAREN;
         }
         case 24:
         {
-            global::Parser.token
-              _23 = global::Parser.token.RPAREN;
-            return _23;
+            return global::Parser.token.RPAREN;
         }
         case 25:
         {
-            global::Parser.token
-              _24 = global::Parser.token.DOT;
-            return _24;
+            return global::Parser.token.DOT;
         }
         case 26:
         {
-            global::Parser.token
-              _25 = global::Parser.token.COMMA;
-            return _25;
+            return global::Parser.token.COMMA;
         }
         case 27:
         {
-            global::Parser.token
-              _26 = global::Parser.token.EOF;
-            return _26;
+            return global::Parser.token.EOF;
         }
         // This is reached only if the tables return an action index that has no case above.
         default:
@@ -241,12 +183,10 @@ public static class Lexer
     }
 
     /// <summary>
-    /// Writing and then reading InitCheck makes the LexerTables type initialize before any Lexer
-    /// member uses its tables.
+    /// Writing InitCheck makes the LexerTables type initialize before any Lexer member uses its
+    /// tables.
     /// </summary>
     static Lexer() {
-        int _;
-        global::Expressions.LexerTables.InitCheck = (0);
-        _ = global::Expressions.LexerTables.InitCheck;
+        global::Expressions.LexerTables.InitCheck = 0;
     }
 }
