@@ -20,20 +20,20 @@ public static partial class Evaluator
 
         if (expr.IsItem)
         {
-            var myStr = (Tokens.expr.Item)expr;
-            return MyParser.Item(myStr.Item1, myStr.Item2.pos_cnum, false);
+            var myItem = (Tokens.expr.Item)expr;
+            return MyParser.Item(myItem.Item1, myItem.Item2.pos_cnum, false);
         }
         else if (expr.IsTargetItem)
         {
-            var myStr = (Tokens.expr.TargetItem)expr;
+            var myTargetItem = (Tokens.expr.TargetItem)expr;
             // The third argument separates a target item from a plain item; both otherwise take
             // the same path.
-            return MyParser.Item(myStr.Item1, myStr.Item2.pos_cnum, true);
+            return MyParser.Item(myTargetItem.Item1, myTargetItem.Item2.pos_cnum, true);
         }
         else if (expr.IsVal)
         {
-            var myAssignment = (Tokens.expr.Val)expr;
-            return MyParser.ID(myAssignment.Item1, myAssignment.Item2.pos_cnum);
+            var myVal = (Tokens.expr.Val)expr;
+            return MyParser.ID(myVal.Item1, myVal.Item2.pos_cnum);
         }
         else if (expr.IsInt) //int
         {
@@ -65,129 +65,95 @@ public static partial class Evaluator
         else if (expr.IsPositive) //+a
         {
             var myPositive = (Tokens.expr.Positive)expr;
-            var body = myPositive.Item;
-            return MyParser.UnaryOperation(evalExpr(body), UnaryOperator.POSITIVE);
+            return MyParser.UnaryOperation(evalExpr(myPositive.Item), UnaryOperator.POSITIVE);
         }
         else if (expr.IsNegative) //-a
         {
             var myNegative = (Tokens.expr.Negative)expr;
-            var body = myNegative.Item;
-            return MyParser.UnaryOperation(evalExpr(body), UnaryOperator.NEGATIVE);
+            return MyParser.UnaryOperation(evalExpr(myNegative.Item), UnaryOperator.NEGATIVE);
         }
         else if (expr.IsNot) //!a
         {
             var myNot = (Tokens.expr.Not)expr;
-            var body = myNot.Item;
-            return MyParser.UnaryOperation(evalExpr(body), UnaryOperator.NOT);
+            return MyParser.UnaryOperation(evalExpr(myNot.Item), UnaryOperator.NOT);
         }
         else if (expr.IsPlus) //a + b
         {
             var myAddition = (Tokens.expr.Plus)expr;
-            var firstBody = myAddition.Item1;
-            var secondBody = myAddition.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.ADDITION);
+            return MyParser.BinaryOperation(evalExpr(myAddition.Item1), evalExpr(myAddition.Item2), BinaryOperator.ADDITION);
         }
         else if (expr.IsMinus) //a - b
         {
             var mySubtraction = (Tokens.expr.Minus)expr;
-            var firstBody = mySubtraction.Item1;
-            var secondBody = mySubtraction.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.SUBTRACTION);
+            return MyParser.BinaryOperation(evalExpr(mySubtraction.Item1), evalExpr(mySubtraction.Item2), BinaryOperator.SUBTRACTION);
         }
         else if (expr.IsTimes) // a * b
         {
             var myMultiplication = (Tokens.expr.Times)expr;
-            var firstBody = myMultiplication.Item1;
-            var secondBody = myMultiplication.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.MULTIPLICATION);
+            return MyParser.BinaryOperation(evalExpr(myMultiplication.Item1), evalExpr(myMultiplication.Item2), BinaryOperator.MULTIPLICATION);
         }
         else if (expr.IsDivide) // a / b
         {
             var myDivision = (Tokens.expr.Divide)expr;
-            var firstBody = myDivision.Item1;
-            var secondBody = myDivision.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.DIVISION);
+            return MyParser.BinaryOperation(evalExpr(myDivision.Item1), evalExpr(myDivision.Item2), BinaryOperator.DIVISION);
         }
         else if (expr.IsModulo) // a % b
         {
             var myModulo = (Tokens.expr.Modulo)expr;
-            var firstBody = myModulo.Item1;
-            var secondBody = myModulo.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.MODULUS);
+            return MyParser.BinaryOperation(evalExpr(myModulo.Item1), evalExpr(myModulo.Item2), BinaryOperator.MODULUS);
         }
         else if (expr.IsEqual) // a == b
         {
             var myEqual = (Tokens.expr.Equal)expr;
-            var firstBody = myEqual.Item1;
-            var secondBody = myEqual.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.EQUAL);
+            return MyParser.BinaryOperation(evalExpr(myEqual.Item1), evalExpr(myEqual.Item2), BinaryOperator.EQUAL);
         }
         else if (expr.IsNotEqual) // a != b
         {
             var myNotEqual = (Tokens.expr.NotEqual)expr;
-            var firstBody = myNotEqual.Item1;
-            var secondBody = myNotEqual.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.NOT_EQUAL);
+            return MyParser.BinaryOperation(evalExpr(myNotEqual.Item1), evalExpr(myNotEqual.Item2), BinaryOperator.NOT_EQUAL);
         }
         else if (expr.IsLessThan) // a < b
         {
             var myLessThan = (Tokens.expr.LessThan)expr;
-            var firstBody = myLessThan.Item1;
-            var secondBody = myLessThan.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.LESS_THAN);
+            return MyParser.BinaryOperation(evalExpr(myLessThan.Item1), evalExpr(myLessThan.Item2), BinaryOperator.LESS_THAN);
         }
         else if (expr.IsLessThanEqual) // a <= b
         {
             var myLessThanEqual = (Tokens.expr.LessThanEqual)expr;
-            var firstBody = myLessThanEqual.Item1;
-            var secondBody = myLessThanEqual.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.LESS_THAN_EQUAL);
+            return MyParser.BinaryOperation(evalExpr(myLessThanEqual.Item1), evalExpr(myLessThanEqual.Item2), BinaryOperator.LESS_THAN_EQUAL);
         }
         else if (expr.IsGreaterThan) // a > b
         {
             var myGreaterThan = (Tokens.expr.GreaterThan)expr;
-            var firstBody = myGreaterThan.Item1;
-            var secondBody = myGreaterThan.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.GREATER_THAN);
+            return MyParser.BinaryOperation(evalExpr(myGreaterThan.Item1), evalExpr(myGreaterThan.Item2), BinaryOperator.GREATER_THAN);
         }
         else if (expr.IsGreaterThanEqual) // a >= b
         {
             var myGreaterThanEqual = (Tokens.expr.GreaterThanEqual)expr;
-            var firstBody = myGreaterThanEqual.Item1;
-            var secondBody = myGreaterThanEqual.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.GREATER_THAN_EQUAL);
+            return MyParser.BinaryOperation(evalExpr(myGreaterThanEqual.Item1), evalExpr(myGreaterThanEqual.Item2), BinaryOperator.GREATER_THAN_EQUAL);
         }
         else if (expr.IsAnd) // a && b
         {
             var myAnd = (Tokens.expr.And)expr;
-            var firstBody = myAnd.Item1;
-            var secondBody = myAnd.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.AND);
+            return MyParser.BinaryOperation(evalExpr(myAnd.Item1), evalExpr(myAnd.Item2), BinaryOperator.AND);
         }
         else if (expr.IsOr) // a || b
         {
             var myOr = (Tokens.expr.Or)expr;
-            var firstBody = myOr.Item1;
-            var secondBody = myOr.Item2;
-            return MyParser.BinaryOperation(evalExpr(firstBody), evalExpr(secondBody), BinaryOperator.OR);
+            return MyParser.BinaryOperation(evalExpr(myOr.Item1), evalExpr(myOr.Item2), BinaryOperator.OR);
         }
         else if (expr.IsFuncCall) // a.b(...)
         {
             var myFuncCall = (Tokens.expr.FuncCall)expr;
-            var instance = myFuncCall.Item1;
-            var name = myFuncCall.Item2;
-            var args = myFuncCall.Item3;
             // The instance is evaluated before the function is looked up and before the arguments
             // are evaluated.
-            return MyParser.FuncCall(evalExpr(instance), MyParser.GetFunc(name), EvaluateExprList(args));
+            return MyParser.FuncCall(evalExpr(myFuncCall.Item1), MyParser.GetFunc(myFuncCall.Item2), EvaluateExprList(myFuncCall.Item3));
 
         }
         else
         { //a.b
              var myPropCall = (Tokens.expr.PropCall)expr;
-             var instance = myPropCall.Item1;
-             var name = myPropCall.Item2;
-             return MyParser.PropCall(evalExpr(instance), MyParser.GetProp(name));
+             return MyParser.PropCall(evalExpr(myPropCall.Item1), MyParser.GetProp(myPropCall.Item2));
 
         }
     }
@@ -197,9 +163,8 @@ public static partial class Evaluator
     /// </summary>
     public static List<STO> EvaluateExprList(FSharpList<Tokens.expr> exprList)
     {
-        var myIterableList = evalExprList(exprList);
         var myNewList = new List<STO>();
-        ListModule.Iterate<STO>((Microsoft.FSharp.Core.FSharpFunc<STO, Microsoft.FSharp.Core.Unit>) new ListCollector(myNewList), myIterableList);
+        ListModule.Iterate<STO>(new ListCollector(myNewList), evalExprList(exprList));
         return myNewList;
     }
 
@@ -230,18 +195,17 @@ public static partial class Evaluator
             // Input is read as ASCII bytes; characters outside ASCII reach the lexer as '?'.
             var lexbuf = Microsoft.FSharp.Text.Lexing.LexBuffer<byte>.FromBytes(Encoding.ASCII.GetBytes(str));
             // Parser start state 0 is used, and TokenReader feeds tokens from lexer state 0.
-            return evalExpr((Tokens.expr)Parser.tables().Interpret<byte>((FSharpFunc<Microsoft.FSharp.Text.Lexing.LexBuffer<byte>, Parser.token>) new TokenReader(), lexbuf, 0));
+            return evalExpr((Tokens.expr)Parser.tables().Interpret<byte>(new TokenReader(), lexbuf, 0));
 
         }
         catch (Exception e)
         {
             // Objects thrown that are not Exception arrive wrapped; unwrapping hands the inner
             // object to the error reporter.
-            var de = e is RuntimeWrappedException ? ((RuntimeWrappedException)e).WrappedException : e;
-            var wdw = (Exception)de;
+            var thrown = e is RuntimeWrappedException ? ((RuntimeWrappedException)e).WrappedException : e;
             // Errors are returned as an ErrorSTO instead of being thrown, so callers test the type
             // of the result.
-            return ErrorSTO.GetOverallErrorSTO(wdw);
+            return ErrorSTO.GetOverallErrorSTO((Exception)thrown);
         }
 
     }
@@ -270,23 +234,22 @@ public static partial class Evaluator
     public static string generateMatch(Match m)
     {
 
-        var asObj = eval(m.Groups[1].ToString());
-        var isErr = asObj is ErrorSTO;
+        var sto = eval(m.Groups[1].ToString());
 
-        if (isErr)
+        if (sto is ErrorSTO)
         {
             // An expression that fails to parse or evaluate is returned unchanged, brackets and
             // all.
             return m.ToString();
         }
 
-        var rlfs = asObj.ToString();
-        if (rlfs != null)
+        var code = sto.ToString();
+        if (code != null)
         {
             // The output sits inside a single-quoted string literal in generated script, so the
             // quotes close and reopen it around the value. For "a [[x]] b" this yields "a ' + (x)
             // + ' b".
-            return "' + (" + rlfs + ") + '";
+            return "' + (" + code + ") + '";
         }
 
         // A null rendering becomes an empty concatenation, so the surrounding literal still
@@ -325,14 +288,14 @@ public static partial class Evaluator
         // Instances are cleared per match, so state from an earlier match in the same string does
         // not carry into this one.
         MyParser.ClearRefactorerInstances();
-        var rlfs = m.Groups[1].ToString();
+        var expression = m.Groups[1].ToString();
         // The result is not used; the parse is run so that MyParser's refactorer instances are
         // filled in before Refactor reads them.
-        var asObj = eval(rlfs);
+        eval(expression);
 
         // On a parse error the result is still wrapped in double brackets, so the text keeps its
         // form whether or not it parsed.
-        return "[[" + MyParser.Refactor(rlfs) + "]]";
+        return "[[" + MyParser.Refactor(expression) + "]]";
     }
 
     
