@@ -87,13 +87,13 @@ public static partial class Tokens
       case 7 :
         // The wrapped child is compared through its structural CompareTo, so the comparison
         // recurses down the whole subtree.
-        return ((expr.Paren) first).item.CompareTo((object) ((expr.Paren) second).item, comparer);
+        return ((expr.Paren) first).item.CompareTo(((expr.Paren) second).item, comparer);
       case 8 :
-        return ((expr.Positive) first).item.CompareTo((object) ((expr.Positive) second).item, comparer);
+        return ((expr.Positive) first).item.CompareTo(((expr.Positive) second).item, comparer);
       case 9 :
-        return ((expr.Negative) first).item.CompareTo((object) ((expr.Negative) second).item, comparer);
+        return ((expr.Negative) first).item.CompareTo(((expr.Negative) second).item, comparer);
       case 10 :
-        return ((expr.Not) first).item.CompareTo((object) ((expr.Not) second).item, comparer);
+        return ((expr.Not) first).item.CompareTo(((expr.Not) second).item, comparer);
       case 11 : {
         expr.Plus x = (expr.Plus) first;
         expr.Plus y = (expr.Plus) second;
@@ -167,7 +167,7 @@ public static partial class Tokens
         expr.FuncCall y = (expr.FuncCall) second;
         // The callee decides first, then the name and then the argument list. The list is compared
         // element by element through its own structural comparison.
-        int c = x.item1.CompareTo((object) y.item1, comparer);
+        int c = x.item1.CompareTo(y.item1, comparer);
         if (c != 0) {
           return c;
         }
@@ -175,12 +175,12 @@ public static partial class Tokens
         if (c != 0) {
           return c;
         }
-        return x.item3.CompareTo((object) y.item3, comparer);
+        return x.item3.CompareTo(y.item3, comparer);
       }
       case 25 : {
         expr.PropCall x = (expr.PropCall) first;
         expr.PropCall y = (expr.PropCall) second;
-        int c = x.item1.CompareTo((object) y.item1, comparer);
+        int c = x.item1.CompareTo(y.item1, comparer);
         if (c != 0) {
           return c;
         }
@@ -199,7 +199,7 @@ public static partial class Tokens
     if (c != 0) {
       return c;
     }
-    return pos1.CompareTo((object) pos2, comparer);
+    return pos1.CompareTo(pos2, comparer);
   }
   
   /// <summary>
@@ -207,11 +207,11 @@ public static partial class Tokens
   /// needed, so the right operands are never visited when the left operands already differ.
   /// </summary>
   private static int ComparePair(expr left1, expr right1, expr left2, expr right2, IComparer comparer) {
-    int c = left1.CompareTo((object) right1, comparer);
+    int c = left1.CompareTo(right1, comparer);
     if (c != 0) {
       return c;
     }
-    return left2.CompareTo((object) right2, comparer);
+    return left2.CompareTo(right2, comparer);
   }
 
   [Serializable]
@@ -235,7 +235,7 @@ public static partial class Tokens
     /// </summary>
     [DebuggerNonUserCode]
     internal expr(int _tag) {
-      this._tag = (int) _tag;
+      this._tag = _tag;
     }  
     
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
@@ -2271,199 +2271,199 @@ public static partial class Tokens
     /// </summary>
     public int GetHashCode(IEqualityComparer comp) {
       if ((this != null)) {
-        int num = (int) 0;
+        int num = 0;
         switch (this.Tag) {
           case 0 : {
             Tokens.expr.Item item = (Tokens.expr.Item) this;
-            num = (int) 0;
+            num = 0;
             // Each step computes num = -1640531527 + field + (num << 6) + (num >> 2), wrapping on
             // overflow. Worked example for Int 5: the seed is 4, (4 << 6) + (4 >> 2) = 256 + 1 =
             // 257, 257 + 5 = 262, and -1640531527 + 262 = -1640531265.
-            num = (int) ((int) -1640531527 + (item.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (item.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             // A null name counts as 0. The string's own GetHashCode is used here rather than comp,
             // so every comparer gives the same name hash.
-            num = (int) ((int) -1640531527 + (((object) item.item1 != null ? item.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((item.item1 != null ? item.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 1 : {
             Tokens.expr.TargetItem targetItem = (Tokens.expr.TargetItem) this;
-            num = (int) 1;
-            num = (int) ((int) -1640531527 + (targetItem.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (((object) targetItem.item1 != null ? targetItem.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
+            num = 1;
+            num = -1640531527 + (targetItem.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((targetItem.item1 != null ? targetItem.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 2 : {
             Tokens.expr.Val val = (Tokens.expr.Val) this;
-            num = (int) 2;
-            num = (int) ((int) -1640531527 + (val.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (((object) val.item1 != null ? val.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
+            num = 2;
+            num = -1640531527 + (val.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((val.item1 != null ? val.item1.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 3 : {
             Tokens.expr.String stringExpr = (Tokens.expr.String) this;
-            num = (int) 3;
-            num = (int) ((int) -1640531527 + (((object) stringExpr.item != null ? stringExpr.item.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
+            num = 3;
+            num = -1640531527 + ((stringExpr.item != null ? stringExpr.item.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 4 : {
             Tokens.expr.Int intExpr = (Tokens.expr.Int) this;
-            num = (int) 4;
+            num = 4;
             // The int value is added as it is. Two Int nodes whose values differ by a multiple
             // that cancels in the wrap can collide, which equality then resolves.
-            num = (int) ((int) -1640531527 + (intExpr.item + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (intExpr.item + ((num << 6) + (num >> 2)));
             return num;
           }
           case 5 : {
             Tokens.expr.Float floatExpr = (Tokens.expr.Float) this;
-            num = (int) 5;
+            num = 5;
             // The double goes through the generic hash with comp, so the float hash follows the
             // same comparer that decides float equality.
-            num = (int) ((int) -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, floatExpr.item) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, floatExpr.item) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 6 : {
             Tokens.expr.Boolean boolean = (Tokens.expr.Boolean) this;
-            num = (int) 6;
+            num = 6;
             // A bool contributes 0 or 1 on top of its seed of 6.
-            num = (int) ((int) -1640531527 + ((boolean.item ? 1 : 0) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((boolean.item ? 1 : 0) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 7 : {
             Tokens.expr.Paren paren = (Tokens.expr.Paren) this;
-            num = (int) 7;
+            num = 7;
             // The child's structural hash is used with the same comparer, so hashing walks the
             // whole subtree. A very deep tree therefore recurses deeply.
-            num = (int) ((int) -1640531527 + (paren.item.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (paren.item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 8 : {
             Tokens.expr.Positive positive = (Tokens.expr.Positive) this;
-            num = (int) 8;
-            num = (int) ((int) -1640531527 + (positive.item.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 8;
+            num = -1640531527 + (positive.item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 9 : {
             Tokens.expr.Negative negative = (Tokens.expr.Negative) this;
-            num = (int) 9;
-            num = (int) ((int) -1640531527 + (negative.item.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 9;
+            num = -1640531527 + (negative.item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 10 : {
             Tokens.expr.Not not = (Tokens.expr.Not) this;
-            num = (int) 10;
-            num = (int) ((int) -1640531527 + (not.item.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 10;
+            num = -1640531527 + (not.item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 11 : {
             Tokens.expr.Plus plus = (Tokens.expr.Plus) this;
-            num = (int) 11;
+            num = 11;
             // The right operand is folded before the left. Because the fold is not symmetric,
             // Plus(a, b) and Plus(b, a) usually hash differently.
-            num = (int) ((int) -1640531527 + (plus.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (plus.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (plus.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (plus.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 12 : {
             Tokens.expr.Minus minus = (Tokens.expr.Minus) this;
-            num = (int) 12;
-            num = (int) ((int) -1640531527 + (minus.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (minus.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 12;
+            num = -1640531527 + (minus.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (minus.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 13 : {
             Tokens.expr.Times times = (Tokens.expr.Times) this;
-            num = (int) 13;
-            num = (int) ((int) -1640531527 + (times.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (times.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 13;
+            num = -1640531527 + (times.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (times.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 14 : {
             Tokens.expr.Divide divide = (Tokens.expr.Divide) this;
-            num = (int) 14;
-            num = (int) ((int) -1640531527 + (divide.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (divide.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 14;
+            num = -1640531527 + (divide.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (divide.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 15 : {
             Tokens.expr.Modulo modulo = (Tokens.expr.Modulo) this;
-            num = (int) 15;
-            num = (int) ((int) -1640531527 + (modulo.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (modulo.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 15;
+            num = -1640531527 + (modulo.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (modulo.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 16 : {
             Tokens.expr.Equal equal = (Tokens.expr.Equal) this;
-            num = (int) 16;
-            num = (int) ((int) -1640531527 + (equal.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (equal.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 16;
+            num = -1640531527 + (equal.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (equal.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 17 : {
             Tokens.expr.NotEqual notEqual = (Tokens.expr.NotEqual) this;
-            num = (int) 17;
-            num = (int) ((int) -1640531527 + (notEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (notEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 17;
+            num = -1640531527 + (notEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (notEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 18 : {
             Tokens.expr.LessThan lessThan = (Tokens.expr.LessThan) this;
-            num = (int) 18;
-            num = (int) ((int) -1640531527 + (lessThan.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (lessThan.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 18;
+            num = -1640531527 + (lessThan.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (lessThan.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 19 : {
             Tokens.expr.LessThanEqual lessThanEqual = (Tokens.expr.LessThanEqual) this;
-            num = (int) 19;
-            num = (int) ((int) -1640531527 + (lessThanEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (lessThanEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 19;
+            num = -1640531527 + (lessThanEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (lessThanEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 20 : {
             Tokens.expr.GreaterThan greaterThan = (Tokens.expr.GreaterThan) this;
-            num = (int) 20;
-            num = (int) ((int) -1640531527 + (greaterThan.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (greaterThan.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 20;
+            num = -1640531527 + (greaterThan.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (greaterThan.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 21 : {
             Tokens.expr.GreaterThanEqual greaterThanEqual = (Tokens.expr.GreaterThanEqual) this;
-            num = (int) 21;
-            num = (int) ((int) -1640531527 + (greaterThanEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (greaterThanEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 21;
+            num = -1640531527 + (greaterThanEqual.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (greaterThanEqual.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 22 : {
             Tokens.expr.And and = (Tokens.expr.And) this;
-            num = (int) 22;
-            num = (int) ((int) -1640531527 + (and.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (and.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 22;
+            num = -1640531527 + (and.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (and.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 23 : {
             Tokens.expr.Or or = (Tokens.expr.Or) this;
-            num = (int) 23;
-            num = (int) ((int) -1640531527 + (or.item2.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (or.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = 23;
+            num = -1640531527 + (or.item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (or.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 24 : {
             Tokens.expr.FuncCall funcCall = (Tokens.expr.FuncCall) this;
-            num = (int) 24;
+            num = 24;
             // The argument list, then the name, then the callee are folded in. The list hashes
             // structurally through comp, so an empty list still gives a fixed value.
-            num = (int) ((int) -1640531527 + (funcCall.item3.GetHashCode(comp) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (((object) funcCall.item2 != null ? funcCall.item2.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (funcCall.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (funcCall.item3.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((funcCall.item2 != null ? funcCall.item2.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (funcCall.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           case 25 : {
             Tokens.expr.PropCall propCall = (Tokens.expr.PropCall) this;
-            num = (int) 25;
+            num = 25;
             // The property name is folded before the target expression, and a null name counts as
             // 0.
-            num = (int) ((int) -1640531527 + (((object) propCall.item2 != null ? propCall.item2.GetHashCode() : 0) + ((num << 6) + (num >> 2))));
-            num = (int) ((int) -1640531527 + (propCall.item1.GetHashCode(comp) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((propCall.item2 != null ? propCall.item2.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (propCall.item1.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             return num;
           }
           // Tags outside 0 to 25 all hash to 0.
