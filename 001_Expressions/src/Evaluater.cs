@@ -68,7 +68,7 @@ public static partial class Evaluater {
       Tokens.expr context = x.Item1;
       string funcName = x.Item2;
       FSharpList<Tokens.expr> exprList = x.Item3;
-      return MyParser.FuncCall(evalExpr(context), MyParser.GetFunc(funcName), fuck(exprList));
+      return MyParser.FuncCall(evalExpr(context), MyParser.GetFunc(funcName), EvaluateExprList(exprList));
     } else {
       // Every other case is taken as PropCall; a different case fails this cast, and eval turns
       // that into an ErrorSTO.
@@ -99,15 +99,15 @@ public static partial class Evaluater {
   }
 
   public static string refractorMatch(Match m) {
-    string val1 = m.Groups[1].ToString();
-    STO results = eval(val1);
-    return "[[" + MyParser.Refractor(val1) + "]]";
+    string expression = m.Groups[1].ToString();
+    eval(expression);
+    return "[[" + MyParser.Refractor(expression) + "]]";
   }
 
   /// <summary>
   /// Copies the evaluated arguments into a List in their original order.
   /// </summary>
-  public static List<STO> fuck(FSharpList<Tokens.expr> exprList) {
+  public static List<STO> EvaluateExprList(FSharpList<Tokens.expr> exprList) {
     FSharpList<STO> myList = evalExprList(exprList);
     List<STO> myNewList = new List<STO>();
     foreach (var value in myList) { myNewList.Add(value); }
