@@ -56,8 +56,8 @@ namespace Quaratia.StringFunctionsParser
 
         public static STO ID(string name, int pos)
         {
-            var var = Lookup(name, (scope, n) => scope.GetVar(n));
-            return Located(new VarSTO(name, var.Type, var.Value), pos);
+            var scopeVar = Lookup(name, (scope, n) => scope.GetVar(n));
+            return Located(new VarSTO(name, scopeVar.Type, scopeVar.Value), pos);
         }
 
         public static STO String(string text)
