@@ -2260,8 +2260,8 @@ public static partial class Tokens
     }
     
     public bool Equals(object obj, IEqualityComparer comp) {
-      Tokens.expr tmp = obj as Tokens.expr;
-      return tmp != null && this.Equals(tmp);
+      Tokens.expr that = obj as Tokens.expr;
+      return that != null && this.Equals(that);
     }
     
     /// <summary>
@@ -2492,9 +2492,9 @@ public static partial class Tokens
     /// </summary>
     public override sealed bool Equals(object obj) {
       // The as cast keeps a wrong type from raising an exception here.
-      Tokens.expr tmp = obj as Tokens.expr;
-      if ((tmp != null)) {
-        return this.Equals(tmp);
+      Tokens.expr that = obj as Tokens.expr;
+      if ((that != null)) {
+        return this.Equals(that);
       }
       return false;
     }
